@@ -1,0 +1,36 @@
+using System;
+
+namespace Step.Model.DTOModels.Scada
+{
+    /// <summary>
+    /// Display state for a SCADA label; equality compares only IsVisible, so two labels with
+    /// different Ids count as equal.
+    /// </summary>
+    public class DTOScadaLabelModel
+    {
+        public int Id { get; set; }
+        public bool IsVisible { get; set; }
+
+        #region "Ovverride Functions"
+
+        public override bool Equals(Object obj)
+        {
+            var item = obj as DTOScadaLabelModel;
+
+            if (item == null)
+                return false;
+
+            if (item.IsVisible != IsVisible)
+                return false;
+
+            return true;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        #endregion
+    }
+}
