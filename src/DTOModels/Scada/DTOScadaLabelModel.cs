@@ -3,8 +3,7 @@ using System;
 namespace Step.Model.DTOModels.Scada
 {
     /// <summary>
-    /// Display state for a SCADA label; equality compares only IsVisible, so two labels with
-    /// different Ids count as equal.
+    /// Display state for a SCADA label, compared by Id and IsVisible.
     /// </summary>
     public class DTOScadaLabelModel
     {
@@ -18,6 +17,9 @@ namespace Step.Model.DTOModels.Scada
             var item = obj as DTOScadaLabelModel;
 
             if (item == null)
+                return false;
+
+            if (item.Id != Id)
                 return false;
 
             if (item.IsVisible != IsVisible)
