@@ -94,7 +94,8 @@ namespace Step.Model.Tests
 
             var nc = (NcFamilyModel)row;
             Assert.Equal((3, 5, 18000, 90, 4, 2), ((int)nc.FamilyId, (int)nc.CoolingByte, (int)nc.MaxSpeed, nc.NominalLife, (int)nc.ReviveDelta, (int)nc.DynamicCompensation));
-            Assert.Equal((3, 5, 18000), (((DbNcFamilyModel)nc).FamilyId, ((DbNcFamilyModel)nc).CoolingByte, ((DbNcFamilyModel)nc).MaxSpeed));
+            var fromNc = (DbNcFamilyModel)nc;
+            Assert.Equal((3, 5, 18000), (fromNc.FamilyId, fromNc.CoolingByte, fromNc.MaxSpeed));
         }
 
         [Fact]
