@@ -43,8 +43,7 @@ namespace Step.Model.DTOModels
         }
 
         /// <summary>
-        /// Equals reads offsetData on both sides without a null check, so it throws if either side
-        /// has not set it.
+        /// An offsetData that has not been set yet matches only another unset one.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -80,9 +79,9 @@ namespace Step.Model.DTOModels
                 return false;
             else if (this.WorkOverride != item.WorkOverride)
                 return false;
-            else if (this.offsetData.RealLength != item.offsetData.RealLength)
+            else if (this.offsetData?.RealLength != item.offsetData?.RealLength)
                 return false;
-            else if (this.offsetData.RealRadius != item.offsetData.RealRadius)
+            else if (this.offsetData?.RealRadius != item.offsetData?.RealRadius)
                 return false;
             else if (this.FeedOverride != item.FeedOverride)
                 return false;
