@@ -21,8 +21,7 @@ namespace Step.Model.DTOModels
         public uint WorkedTime;
 
         /// <summary>
-        /// Type, inWarning and inAlarm are not compared, so a change in alarm state alone does not
-        /// count as a change.
+        /// Type is not compared; a change in alarm or warning state alone counts as a change.
         /// </summary>
         public override bool Equals(object obj) {
             if (!(obj is DTOHeadModel konst)) return false;
@@ -41,6 +40,10 @@ namespace Step.Model.DTOModels
             if (konst.AbrasiveIsActive != this.AbrasiveIsActive)
                 return false;
             if (konst.WorkedTime != this.WorkedTime)
+                return false;
+            if (konst.inWarning != this.inWarning)
+                return false;
+            if (konst.inAlarm != this.inAlarm)
                 return false;
             return true;
         }
