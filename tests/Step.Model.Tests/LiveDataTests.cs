@@ -66,6 +66,8 @@ namespace Step.Model.Tests
             other.WorkedTime = 7;
             Assert.NotEqual(Spindle(50), other);
             Assert.NotEqual(new DTOWaterJet { Id = 1 }, new DTOWaterJet { Id = 1, Override = 80 });
+            Assert.NotEqual(new DTOLaser { Id = 1 }, new DTOLaser { Id = 1, inAlarm = true });
+            Assert.NotEqual(new DTOLaser { Id = 1 }, new DTOLaser { Id = 1, inWarning = true });
         }
 
         static DTOProcessesDataModel Processes(double realLength, params ProcessModel[] processes) => new DTOProcessesDataModel
@@ -83,6 +85,8 @@ namespace Step.Model.Tests
             Assert.Equal(Processes(5, Process(1), Process(2)), Processes(5, Process(2), Process(1)));
             Assert.NotEqual(Processes(5, Process(1), Process(2)), Processes(5, Process(1), Process(2, reps: 3)));
             Assert.NotEqual(Processes(5, Process(1)), Processes(6, Process(1)));
+            Assert.Equal(new DTOProcessesDataModel(), new DTOProcessesDataModel());
+            Assert.NotEqual(new DTOProcessesDataModel { IsRunning = true }, Processes(5));
             Assert.NotEqual(Process(1), new ProcessModel { Id = 1, PartProgramName = "p1", Reps = 1, CanLoadProgram = true });
         }
 
