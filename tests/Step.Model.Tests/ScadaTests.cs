@@ -77,12 +77,18 @@ namespace Step.Model.Tests
             Assert.Equal(Window(), Window());
             Assert.NotEqual(Window(), Window(inputValue: 2.5));
             Assert.NotEqual(Window(), Window(imageVisible: false));
+            var cleared = Window();
+            cleared.Inputs[0].Value.Value = null;
+            Assert.NotEqual(cleared, Window());
         }
 
         [Fact]
         public void WindowChangesWhenTwoLabelsSwapVisibility()
         {
             Assert.NotEqual(Window(label1Visible: true), Window(label1Visible: false));
+            var moreLabels = Window();
+            moreLabels.Labels.Add(new DTOScadaLabelModel { Id = 3 });
+            Assert.NotEqual(moreLabels, Window());
         }
     }
 }

@@ -70,8 +70,8 @@ namespace Step.Model.DTOModels.Scada
 
         /// <summary>
         /// Contents are compared in any order, using each item's own Equals. Duplicate items can
-        /// make lists of the same length but different contents compare as equal. Labels are not
-        /// part of the count check, and Id, Name and IsInProductionPage are not compared at all.
+        /// make lists of the same length but different contents compare as equal. Id, Name and
+        /// IsInProductionPage are not compared at all.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -83,7 +83,8 @@ namespace Step.Model.DTOModels.Scada
             if (other.Buttons.Count() != Buttons.Count()
                 || other.Images.Count() != Images.Count()
                 || other.ProgressBars.Count() != ProgressBars.Count()
-                || other.Inputs.Count() != Inputs.Count())
+                || other.Inputs.Count() != Inputs.Count()
+                || other.Labels.Count() != Labels.Count())
                 return false;
 
             // If any element doesn't match, return false.

@@ -19,8 +19,7 @@ namespace Step.Model.DTOModels.Scada
         /// </summary>
         public Object Value { get; set; }
         /// <summary>
-        /// This comparison is not symmetric: when the other Value is null, any local Value matches,
-        /// but not the other way round.
+        /// A null Value matches only another null Value.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -39,6 +38,8 @@ namespace Step.Model.DTOModels.Scada
                 if (!other.Value.Equals(Value))
                     return false;
             }
+            else if (Value != null)
+                return false;
             
             // All checks passed. Models are equal.
             return true;
