@@ -64,12 +64,10 @@ namespace Step.Model.DTOModels.ToolModels
             var bits = new bool[8];
             bytes.CopyTo(bits, 0);
 
-            // A null ShankId in the record becomes 0 here, so null and shank 0 cannot be told
-            // apart afterwards.
             return new DTONcTool()
             {
                 FamilyId = obj.FamilyId,
-                ShankId = (short)(obj.ShankId ?? 0),
+                ShankId = obj.ShankId,
                 OffsetLength = obj.OffsetLength,
                 ResidualLife = obj.ResidualLife,
                 ResidualRevive = obj.ResidualRevive,

@@ -47,8 +47,6 @@ namespace Step.Model.DTOModels.ToolModels
             var bits = new bool[8];
             bytes.CopyTo(bits, 0);
 
-            // Unlike the DTONcTool conversion, ShankId keeps a null value here instead of turning
-            // it into 0.
             return new DTONcToolModel()
             {
                 Id = obj.ToolId,

@@ -38,11 +38,11 @@ namespace Step.Model.DTOModels.ToolModels
             var bits = new bool[8];
             bytes.CopyTo(bits, 0);
 
-            // Id is absent, and a null ShankId becomes 0.
+            // Id is absent.
             return new DTONewNcToolModel()
             {
                 FamilyId = obj.FamilyId,
-                ShankId = (short)(obj.ShankId ?? 0),
+                ShankId = obj.ShankId,
                 OffsetLength = obj.OffsetLength,
                 ResidualLife = obj.ResidualLife,
                 ResidualRevive = obj.ResidualRevive,
