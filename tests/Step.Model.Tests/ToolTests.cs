@@ -55,12 +55,12 @@ namespace Step.Model.Tests
         }
 
         [Fact]
-        public void OnlyTheFullApiFormKeepsANullShankAndTheToolId()
+        public void EveryApiFormKeepsANullShankAndOnlyTheFullOneTheToolId()
         {
             var row = new DbNcToolModel { ToolId = 5, ShankId = null, OffsetId2 = 8 };
 
-            Assert.Equal((short?)0, ((DTONcTool)row).ShankId);
-            Assert.Equal((short?)0, ((DTONewNcToolModel)row).ShankId);
+            Assert.Null(((DbNcToolModel)(DTONcTool)row).ShankId);
+            Assert.Null(((DbNcToolModel)(DTONewNcToolModel)row).ShankId);
             Assert.Equal((short?)8, ((DTONewNcToolModel)row).OffsetId2);
             Assert.Null(((DTONcToolModel)row).ShankId);
             Assert.Equal(5, ((DbNcToolModel)(DTONcToolModel)row).ToolId);
@@ -146,11 +146,11 @@ namespace Step.Model.Tests
         }
 
         [Fact]
-        public void ShankRowWithoutBallufCannotBecomeANewShank()
+        public void ShankRowWithoutBallufKeepsItNullAsANewShank()
         {
             var row = new DbNcShankModel { ShankId = 2, Balluf = null };
 
-            Assert.Throws<InvalidOperationException>(() => (DTONewNcShankModel)row);
+            Assert.Null(((DTONewNcShankModel)row).Balluf);
             Assert.Empty(((DTONcShankModel)row).ChildsTools);
             Assert.Equal(0, ((NcShankModel)row).Balluf);
         }

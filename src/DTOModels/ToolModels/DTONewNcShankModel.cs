@@ -16,13 +16,13 @@ namespace Step.Model.DTOModels.ToolModels
 
 
         /// <summary>
-        /// The cast to UInt16 throws if the stored Balluf is null.
+        /// A stored Balluf that is null stays null.
         /// </summary>
         public static explicit operator DTONewNcShankModel(DbNcShankModel obj)
         {
             return new DTONewNcShankModel()
             {
-                Balluf = (UInt16)obj.Balluf,
+                Balluf = (UInt16?)obj.Balluf,
                 MagazinePositionType = obj.MagazinePositionType
             };
         }
