@@ -3,8 +3,7 @@ using CMS_CORE_Library.Models.DataStructures;
 namespace Step.Model.DTOModels
 {
     /// <summary>
-    /// Axis names with a type; Equals compares only Id, Name and IsSelectable, so a change to Type
-    /// alone is not seen as a change.
+    /// Axis names with a type; Equals compares Id, Name, IsSelectable and Type.
     /// </summary>
     public class DTOAxisNameModel : AxisModel
     {
@@ -17,6 +16,8 @@ namespace Step.Model.DTOModels
             if (konst.Name != this.Name)
                 return false;
             if (konst.IsSelectable != this.IsSelectable)
+                return false;
+            if (konst.Type != this.Type)
                 return false;
             return true;
         }

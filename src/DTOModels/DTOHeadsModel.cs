@@ -81,9 +81,8 @@ namespace Step.Model.DTOModels
             if (konst.Configured != this.Configured)
                 return false;
             if (konst.Rotation != this.Rotation) return false;
-            // Tool data is compared only when this side has it; if this side is null and the other
-            // is not, the two still count as equal.
-            if (this.ToolData != null && !this.ToolData.Equals(konst.ToolData)) return false;
+            // Tool data that is null on one side only counts as a change.
+            if (!Equals(this.ToolData, konst.ToolData)) return false;
             return base.Equals(konst);
         }
 
