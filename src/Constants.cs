@@ -17,7 +17,7 @@ namespace Step.Model
 		/// CLIENT_EXE_NAME is a const, so it is already set when this static field is initialised.
 		/// </summary>
 		public static readonly string CLIENT_PATH_64 = BASE_PATH + "\\" + "Client_Debug\\x64\\" + CLIENT_EXE_NAME;
-		public static readonly string CLIENT_PATH_86 = BASE_PATH + "\\" + "Client_Debug\\x84\\" + CLIENT_EXE_NAME;
+		public static readonly string CLIENT_PATH_86 = BASE_PATH + "\\" + "Client_Debug\\x86\\" + CLIENT_EXE_NAME;
 
 		public static string WEBSITE_DIRECTORY = Path.Combine(BASE_PATH, "..", "wwwroot");
 		public static string LANGUAGE_PACK_DIRECTORY = BASE_PATH + @"\languages\";
