@@ -1,7 +1,6 @@
 using Step.Model.DatabaseModels;
 using System.Collections;
 using System.ComponentModel.DataAnnotations;
-using System.Diagnostics;
 
 namespace Step.Model.DTOModels.ToolModels
 {
@@ -43,12 +42,7 @@ namespace Step.Model.DTOModels.ToolModels
 
         #endregion
 
-        /// <summary>
-        /// Hidden from the debugger so only the ShankId property shows.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        short? _shankId = default;
-        public short? ShankId { get => _shankId; set => _shankId = value; }
+        public short? ShankId { get; set; }
 
         #region Conversions
 
