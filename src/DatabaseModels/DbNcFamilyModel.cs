@@ -106,7 +106,7 @@ namespace Step.Model.DatabaseModels
                 MaxLoadPctAutoload = obj.MaxLoadPctAutoload,
                 MinLoadDynamicCompensation = obj.MinLoadDynamicCompensation,
                 MaxLoadDynamicCompensation = obj.MaxLoadDynamicCompensation,
-                DynamicCompensation = (UInt16)obj.DynamicCompensation,
+                DynamicCompensation = obj.DynamicCompensation,
                 LifeType = obj.LifeType,
                 NominalLife = obj.NominalLife,
                 ReviveDelta = (ushort)obj.ReviveDelta

@@ -84,12 +84,12 @@ namespace Step.Model.DatabaseModels
             return new DbNcShankModel()
             {
                 ShankId = (Int16)obj.ShankId,
-                Balluf = (int?)(obj.Balluf == 0 ? null : (int?)obj.Balluf),
-                MagazineId = (byte?)(obj.MagazineId == 0 ? null : (byte?)obj.MagazineId),
-                PositionId = (int?)(obj.PositionId == 0 ? null : (int?)obj.PositionId),
+                Balluf = obj.Balluf == 0 ? null : (int?)obj.Balluf,
+                MagazineId = obj.MagazineId == 0 ? null : (byte?)obj.MagazineId,
+                PositionId = obj.PositionId == 0 ? null : (int?)obj.PositionId,
                 MagazinePositionType = obj.MagazinePositionType,
-                OriginMagazineId = (byte?)(obj.OriginMagazineId == 0 ? null : (byte?)obj.OriginMagazineId),
-                OriginPositionId = (int?)(obj.OriginPositionId == 0 ? null : (int?)obj.OriginPositionId),
+                OriginMagazineId = obj.OriginMagazineId == 0 ? null : (byte?)obj.OriginMagazineId,
+                OriginPositionId = obj.OriginPositionId == 0 ? null : (int?)obj.OriginPositionId,
             };
         }
     }

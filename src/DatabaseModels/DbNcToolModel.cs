@@ -101,10 +101,10 @@ namespace Step.Model.DatabaseModels
                 ResidualLife = (ushort)obj.ResidualLife,
                 Status = obj.Status,
                 ResidualRevive = (ushort)obj.ResidualRevive,
-                ShankId = (short?)(obj.ShankId == 0 ? null : (short?)obj.ShankId),
-                OffsetId1 = (short?)(obj.OffsetId1 == 0 ? null : (short?)obj.OffsetId1),
-                OffsetId2 = (short?)(obj.OffsetId2 == 0 ? null : (short?)obj.OffsetId2),
-                OffsetId3 = (short?)(obj.OffsetId3 == 0 ? null : (short?)obj.OffsetId3),
+                ShankId = obj.ShankId == 0 ? null : (short?)obj.ShankId,
+                OffsetId1 = obj.OffsetId1 == 0 ? null : (short?)obj.OffsetId1,
+                OffsetId2 = obj.OffsetId2 == 0 ? null : (short?)obj.OffsetId2,
+                OffsetId3 = obj.OffsetId3 == 0 ? null : (short?)obj.OffsetId3,
             };
         }
     }

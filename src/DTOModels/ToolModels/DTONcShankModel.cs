@@ -104,7 +104,7 @@ namespace Step.Model.DTOModels.ToolModels
             return new DbNcShankModel()
             {
                 ShankId = obj.Id,
-                Balluf = (int?)obj.Balluf,
+                Balluf = obj.Balluf,
                 MagazinePositionType = obj.MagazinePositionType,
                 MagazineId = obj.MagazineId,
                 PositionId = obj.PositionId,
