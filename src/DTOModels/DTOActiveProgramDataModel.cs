@@ -8,15 +8,15 @@ namespace Step.Model.DTOModels {
     /// </summary>
     public class DTOActiveProgramDataModel : ActiveProgramDataModel {
         public override bool Equals(object obj) {
-            if (!(obj is DTOActiveProgramDataModel konst)) return false;
-            if (this.Path != konst.Path)
+            if (!(obj is DTOActiveProgramDataModel other)) return false;
+            if (this.Path != other.Path)
                 return false;
             // ISO lines are compared only when both sides have them; if either is null, that field
             // is skipped.
-            if (this.IsoLines != null && konst.IsoLines != null)
-                if (!this.IsoLines.SequenceEqual(konst.IsoLines))
+            if (this.IsoLines != null && other.IsoLines != null)
+                if (!this.IsoLines.SequenceEqual(other.IsoLines))
                     return false;
-            if (this.TimeLeft != konst.TimeLeft)
+            if (this.TimeLeft != other.TimeLeft)
                 return false;
             return true;
         }

@@ -28,14 +28,14 @@ namespace Step.Model.DTOModels {
         /// within EPSILON.
         /// </summary>
         public override bool Equals(object obj) {
-            if (!(obj is DTOAxesModel konst)) return false;
-            if (!this.CheckAxesDictionaries(this.interpolated, konst.interpolated))
+            if (!(obj is DTOAxesModel other)) return false;
+            if (!this.CheckAxesDictionaries(this.interpolated, other.interpolated))
                 return false;
-            if (!this.CheckAxesDictionaries(this.machine, konst.machine))
+            if (!this.CheckAxesDictionaries(this.machine, other.machine))
                 return false;
-            if (!this.CheckAxesDictionaries(this.programmePos, konst.programmePos))
+            if (!this.CheckAxesDictionaries(this.programmePos, other.programmePos))
                 return false;
-            if (!this.CheckAxesDictionaries(this.toGo, konst.toGo))
+            if (!this.CheckAxesDictionaries(this.toGo, other.toGo))
                 return false;
             return true;
         }

@@ -10,14 +10,14 @@ namespace Step.Model.DTOModels
         public string Type;
 
         public override bool Equals(object obj) {
-            if (!(obj is DTOAxisNameModel konst)) return false;
-            if (konst.Id != this.Id)
+            if (!(obj is DTOAxisNameModel other)) return false;
+            if (other.Id != this.Id)
                 return false;
-            if (konst.Name != this.Name)
+            if (other.Name != this.Name)
                 return false;
-            if (konst.IsSelectable != this.IsSelectable)
+            if (other.IsSelectable != this.IsSelectable)
                 return false;
-            if (konst.Type != this.Type)
+            if (other.Type != this.Type)
                 return false;
             return true;
         }

@@ -12,8 +12,8 @@ namespace Step.Model.DTOModels {
         public bool CreatedByCms { get; set; }
 
         public override bool Equals(object obj) {
-            if (!(obj is DTOExpiredMaintenanceModel konst)) return false;
-            if (konst.Id != this.Id)
+            if (!(obj is DTOExpiredMaintenanceModel other)) return false;
+            if (other.Id != this.Id)
                 return false;
             return true;
         }

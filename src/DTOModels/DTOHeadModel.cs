@@ -24,26 +24,26 @@ namespace Step.Model.DTOModels
         /// Type is not compared; a change in alarm or warning state alone counts as a change.
         /// </summary>
         public override bool Equals(object obj) {
-            if (!(obj is DTOHeadModel konst)) return false;
-            if (konst.Id != this.Id)
+            if (!(obj is DTOHeadModel other)) return false;
+            if (other.Id != this.Id)
                 return false;
-            if (konst.Process != this.Process)
+            if (other.Process != this.Process)
                 return false;
-            if (konst.Override != this.Override)
+            if (other.Override != this.Override)
                 return false;
-            if (konst.OverrideEditable != this.OverrideEditable)
+            if (other.OverrideEditable != this.OverrideEditable)
                 return false;
-            if (konst.IsActive != this.IsActive)
+            if (other.IsActive != this.IsActive)
                 return false;
-            if (konst.IsSelected != this.IsSelected)
+            if (other.IsSelected != this.IsSelected)
                 return false;
-            if (konst.AbrasiveIsActive != this.AbrasiveIsActive)
+            if (other.AbrasiveIsActive != this.AbrasiveIsActive)
                 return false;
-            if (konst.WorkedTime != this.WorkedTime)
+            if (other.WorkedTime != this.WorkedTime)
                 return false;
-            if (konst.inWarning != this.inWarning)
+            if (other.inWarning != this.inWarning)
                 return false;
-            if (konst.inAlarm != this.inAlarm)
+            if (other.inAlarm != this.inAlarm)
                 return false;
             return true;
         }

@@ -19,14 +19,14 @@ namespace Step.Model.DTOModels
         /// FixedHead is not compared. Vacum is a float and is compared exactly.
         /// </summary>
         public override bool Equals(object obj) {
-            if (!(obj is DTOAbrasiveWaterJet konst)) return false;
-            if (konst.ActualPressure != this.ActualPressure)
+            if (!(obj is DTOAbrasiveWaterJet other)) return false;
+            if (other.ActualPressure != this.ActualPressure)
                 return false;
-            if (konst.Abrasive != this.Abrasive)
+            if (other.Abrasive != this.Abrasive)
                 return false;
-            if (konst.Vacum != this.Vacum)
+            if (other.Vacum != this.Vacum)
                 return false;
-            return base.Equals(konst);
+            return base.Equals(other);
         }
 
         public override int GetHashCode()
@@ -45,10 +45,10 @@ namespace Step.Model.DTOModels
         public bool FixedHead;
 
         public override bool Equals(object obj) {
-            if (!(obj is DTOWaterJet konst)) return false;
-            if (konst.ActualPressure != this.ActualPressure)
+            if (!(obj is DTOWaterJet other)) return false;
+            if (other.ActualPressure != this.ActualPressure)
                 return false;
-            return base.Equals(konst);
+            return base.Equals(other);
         }
 
         public override int GetHashCode()
@@ -71,19 +71,19 @@ namespace Step.Model.DTOModels
         public DTOToolInSpindleModel ToolData;
 
         public override bool Equals(object obj) {
-            if (!(obj is DTOSpindleModel konst)) return false;
-            if (konst.ActualSpeed != this.ActualSpeed)
+            if (!(obj is DTOSpindleModel other)) return false;
+            if (other.ActualSpeed != this.ActualSpeed)
                 return false;
-            if (konst.Load != this.Load)
+            if (other.Load != this.Load)
                 return false;
-            if (konst.MountedTool != this.MountedTool)
+            if (other.MountedTool != this.MountedTool)
                 return false;
-            if (konst.Configured != this.Configured)
+            if (other.Configured != this.Configured)
                 return false;
-            if (konst.Rotation != this.Rotation) return false;
+            if (other.Rotation != this.Rotation) return false;
             // Tool data that is null on one side only counts as a change.
-            if (!Equals(this.ToolData, konst.ToolData)) return false;
-            return base.Equals(konst);
+            if (!Equals(this.ToolData, other.ToolData)) return false;
+            return base.Equals(other);
         }
 
         public override int GetHashCode()
@@ -111,18 +111,18 @@ namespace Step.Model.DTOModels
         public List<DTOHistoricalArrayModel> TemperaturesArray = new List<DTOHistoricalArrayModel>();
 
         public override bool Equals(object obj) {
-            if (!(obj is DTOAdditive konst)) return false;
-            if (konst.FusionTemperature != this.FusionTemperature)
+            if (!(obj is DTOAdditive other)) return false;
+            if (other.FusionTemperature != this.FusionTemperature)
                 return false;
-            if (konst.ExtruderPressure != this.ExtruderPressure)
+            if (other.ExtruderPressure != this.ExtruderPressure)
                 return false;
-            if (konst.NozzlePressure != this.NozzlePressure)
+            if (other.NozzlePressure != this.NozzlePressure)
                 return false;
             // SequenceEqual uses the equality of DTOHistoricalArrayModel, which has no override,
             // so it compares by reference; a fresh list with the same values counts as different.
-            if (!this.TemperaturesArray.SequenceEqual(konst.TemperaturesArray))
+            if (!this.TemperaturesArray.SequenceEqual(other.TemperaturesArray))
                 return false;
-            return base.Equals(konst);
+            return base.Equals(other);
         }
 
         public override int GetHashCode()
@@ -138,10 +138,10 @@ namespace Step.Model.DTOModels
     {
         public float ActualPressure;
         public override bool Equals(object obj) {
-            if (!(obj is DTOCuttingGlass konst)) return false;
-            if (konst.ActualPressure != this.ActualPressure)
+            if (!(obj is DTOCuttingGlass other)) return false;
+            if (other.ActualPressure != this.ActualPressure)
                 return false;
-            return base.Equals(konst);
+            return base.Equals(other);
         }
 
         public override int GetHashCode()

@@ -8,13 +8,13 @@ namespace Step.Model.DTOModels {
         public bool Value;
 
         public override bool Equals(object obj) {
-            if (!(obj is DTONcSoftKeyModel konst))
+            if (!(obj is DTONcSoftKeyModel other))
                 return false;
-            if (this.Id != konst.Id)
+            if (this.Id != other.Id)
                 return false;
-            if (this.Active != konst.Active)
+            if (this.Active != other.Active)
                 return false;
-            if (this.Value != konst.Value)
+            if (this.Value != other.Value)
                 return false;
             return true;
         }

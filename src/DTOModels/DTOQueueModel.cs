@@ -17,16 +17,16 @@ namespace Step.Model.DTOModels
         /// </summary>
         public override bool Equals(object obj)
         {
-            if (!(obj is DTOQueueModel konst)) return false;
-            if (this.Id != konst.Id)
+            if (!(obj is DTOQueueModel other)) return false;
+            if (this.Id != other.Id)
                 return false;
-            if (this.PartProgramName != konst.PartProgramName)
+            if (this.PartProgramName != other.PartProgramName)
                 return false;
-            if (this.Reps != konst.Reps)
+            if (this.Reps != other.Reps)
                 return false;
-            if (this.RemainingReps != konst.RemainingReps)
+            if (this.RemainingReps != other.RemainingReps)
                 return false;
-            if (this.Status != konst.Status)
+            if (this.Status != other.Status)
                 return false;
             return true;
         }

@@ -21,22 +21,22 @@ namespace Step.Model.DTOModels
         /// reference hash applies.
         /// </summary>
         public override bool Equals(object obj) {
-            if (!(obj is DTOToolInSpindleModel konst)) return false;
-            if (this.ToolName != konst.ToolName)
+            if (!(obj is DTOToolInSpindleModel other)) return false;
+            if (this.ToolName != other.ToolName)
                 return false;
-            if (konst.ChildId != this.ChildId)
+            if (other.ChildId != this.ChildId)
                 return false;
-            if (konst.Disabled != this.Disabled)
+            if (other.Disabled != this.Disabled)
                 return false;
-            if (konst.Broken != this.Broken)
+            if (other.Broken != this.Broken)
                 return false;
-            if (konst.Measured != this.Measured)
+            if (other.Measured != this.Measured)
                 return false;
-            if (konst.ResidualLife != this.ResidualLife)
+            if (other.ResidualLife != this.ResidualLife)
                 return false;
-            if (konst.MaxSpeed != this.MaxSpeed)
+            if (other.MaxSpeed != this.MaxSpeed)
                 return false;
-            if (konst.MaxLoad != this.MaxLoad)
+            if (other.MaxLoad != this.MaxLoad)
                 return false;
             return true;
         }
