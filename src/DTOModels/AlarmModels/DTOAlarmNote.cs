@@ -25,14 +25,14 @@ namespace Step.Model.DTOModels.AlarmModels
         /// </summary>
         public static explicit operator DTOAlarmNoteModel(AlarmNoteModel note)
         {
-            DTOMessageUserModel DTOUser = note.User != null ? (DTOMessageUserModel)note.User : null;
+            DTOMessageUserModel user = note.User != null ? (DTOMessageUserModel)note.User : null;
 
             return new DTOAlarmNoteModel()
             {
                 Id = note.NoteId,
                 DateTime = note.DateTime,
                 Message = note.Message,
-                User = DTOUser
+                User = user
             };
         }
     }
