@@ -12,13 +12,10 @@ namespace Step.Model.DTOModels.ToolModels
     public class DTOShankModel
     {
         /// <summary>
-        /// [Required] is placed before the XML summary, so the summary still documents Name. Only
-        /// Name, a string, can fail this check.
+        /// Shank's name
+        /// <para>Only Name, a string, can fail its [Required] check.</para>
         /// </summary>
         [Required]
-        /// <summary>
-        /// Shank's name
-        /// </summary>
         public string Name { get; set; }
 
         /// <summary>
