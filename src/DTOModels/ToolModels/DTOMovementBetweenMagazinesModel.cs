@@ -11,8 +11,7 @@ namespace Step.Model.DTOModels.ToolModels
         public DTOMovementBetweenMagazinesModel() { }
 
         /// <summary>
-        /// Copies the old and new positions and the action; Action is assigned twice with the same
-        /// value.
+        /// Copies the old and new positions and the action.
         /// </summary>
         public DTOMovementBetweenMagazinesModel(MovementBetweenMagazinesModel data)
         {
@@ -21,7 +20,6 @@ namespace Step.Model.DTOModels.ToolModels
             this.NewPositionId = data.NewPositionId;
             this.OldMagazineId = data.OldMagazineId;
             this.OldPositionId = data.OldPositionId;
-            this.Action = data.Action;
         }
 
         /// <summary>
