@@ -33,10 +33,6 @@ namespace Step.Model.DTOModels
 
 		public string ServerVersion { get; set; }
 
-		private DateTime buildDate;
-
-		private Version version;
-
 		public string CoreLibraryVersion { get; set; }
 
 		/// <summary>
